@@ -1,4 +1,3 @@
-using Aliyun.OSS;
 using EntFile;
 using System.Security.Cryptography;
 
