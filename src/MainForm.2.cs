@@ -7,6 +7,8 @@ using System.Drawing;
 using System.Diagnostics;
 using System.Windows.Forms;
 using System.ServiceModel;
+using System.Xml;
+using System.Configuration;
 using EntFile.DiskFileWeb;
 
 namespace EntFile
@@ -186,7 +188,7 @@ namespace EntFile
                 try
                 {
                     string fp = ChangeString(picpath);
-                    string address = "http://f01.portal.example/" + fp;
+                    string address = ConfigurationManager.AppSettings["DiskFileUrl"] + fp;
 
                     //创建下载文件网络请求对象
                     HttpWebRequest request = (HttpWebRequest)WebRequest.Create(address);
@@ -317,7 +319,7 @@ namespace EntFile
 						// because the grid may have been reloaded during the download.
 						if(fid == dfid)
 						{
-				   			Image im=System.Drawing.Image.FromFile(@"images\downfile1.png");
+				   			Image im=System.Drawing.Image.FromFile(Path.Combine("images", "downfile1.png"));
 							dgvData.Rows[rownum].Cells["newdown"].Value=im;
 						}
 						// The next queued file is started from here, once the previous worker has
@@ -402,6 +404,7 @@ namespace EntFile
 					//文件上传状态
 					int state=0;
 					long start=0;       
+					string savePath="";
 					bool bb=false;					
 					fs.Position=start;
 					try
@@ -651,14 +654,14 @@ namespace EntFile
                         for (int j = 0; j < rowss; j++)
                         {
                             // A top-level folder with the same name as one in the grid is reused
-                            // rather than created again: its id is stored and timer1 is started
-                            // instead of timer2.
+                            // rather than created again: its id is stored and timer2 goes on
+                            // with the queue.
                             if (dt.Rows[j]["FName"].ToString() == fname)
                             {
                                 string ffname = dt.Rows[j]["DfId"].ToString().Trim();
                                 UploadTempTable.Rows[upnum]["dfid"] = ffname;
                                 UploadTempTable.Rows[upnum]["new"] = 1;
-                                timer1.Enabled = true;
+                                timer2.Enabled = true;
                                 return;
                             }
                         }
@@ -781,6 +784,287 @@ namespace EntFile
                 ;
             }
 		}
+
+        private void MainForm_Load(object sender, EventArgs e)
+        {
+            pctSx_Click(null, null);
+        }
+
+        /// <summary>
+        /// 刷新文件列表
+        /// </summary>
+        private void pctSx_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                string newrid;
+                string uploadSize;
+                DiskFileWebServiceSoapClient dfc = new DiskFileWebServiceSoapClient();
+                DataTable dt = dfc.GetDiskFile(out newrid, out uploadSize, Userid, upid, 0);
+                upid = newrid;
+                maxFile = Convert.ToInt64(uploadSize) * 1024 * 1024;
+                dgvData.DataSource = dt;
+            }
+            catch (Exception)
+            {
+                panPerinfo.Visible = true;
+                lbPerFile.Text = "连接服务器失败！";
+            }
+        }
+
+        //记录选中行的文件信息
+        private void selDataRow(int rowIndex)
+        {
+            selRowIndex = rowIndex;
+            dgDiskid = dgvData.Rows[rowIndex].Cells["newid"].Value.ToString();
+            diskOpdate = dgvData.Rows[rowIndex].Cells["newOpDate"].Value.ToString();
+        }
+
+        /// <summary>
+        /// 右键选中行并弹出菜单
+        /// </summary>
+        private void dgvData_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            try
+            {
+                if (e.Button == MouseButtons.Right && e.RowIndex >= 0)
+                {
+                    dgvData.ClearSelection();
+                    dgvData.Rows[e.RowIndex].Selected = true;
+                    selDataRow(e.RowIndex);
+                    cmsDataFile.Show(MousePosition);
+                }
+            }
+            catch (Exception) { }
+        }
+
+        /// <summary>
+        /// 双击打开已下载的文件
+        /// </summary>
+        private void dgvData_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            try
+            {
+                if (e.RowIndex < 0)
+                    return;
+                selDataRow(e.RowIndex);
+                string localpath;
+                string remotepath;
+                if (BExist(dgDiskid, diskOpdate, "diskFile.xml", out localpath, out remotepath) && File.Exists(remotepath))
+                {
+                    Process.Start(remotepath);
+                }
+            }
+            catch (Exception) { }
+        }
+
+        /// <summary>
+        /// 上传文件或文件夹
+        /// </summary>
+        private void pctDataUploadFile_Click(object sender, EventArgs e)
+        {
+            cmsGrKj.Show(pctDataUploadFile, 0, pctDataUploadFile.Height);
+        }
+
+        private void tsmiGrFile_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                OpenFileDialog ofd = new OpenFileDialog();
+                ofd.Multiselect = true;
+                if (ofd.ShowDialog() == DialogResult.OK)
+                    queueUpload(ofd.FileNames);
+            }
+            catch (Exception) { }
+        }
+
+        private void tsmiGrFolder_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                FolderBrowserDialog fbd = new FolderBrowserDialog();
+                if (fbd.ShowDialog() == DialogResult.OK)
+                    queueUpload(new string[] { fbd.SelectedPath });
+            }
+            catch (Exception) { }
+        }
+
+        //加入上传队列并开始上传
+        private void queueUpload(string[] paths)
+        {
+            UploadTempTable.Rows.Clear();
+            foreach (string path in paths)
+            {
+                if (Directory.Exists(path))
+                    addUploadFolder(path, "0");
+                else
+                    addUploadRow(path, "0", "1");
+            }
+            UploadTbNum = 0;
+            lbPerDown.Text = "正在上传:";
+            panPerinfo.Visible = false;
+            panPerDown.Visible = true;
+            progressBar2.Value = 0;
+            timer2.Enabled = true;
+        }
+
+        //文件夹及其下所有文件加入队列,父文件夹在前
+        private void addUploadFolder(string folder, string pid)
+        {
+            string rownum = addUploadRow(folder, pid, "0").ToString();
+            foreach (string file in Directory.GetFiles(folder))
+                addUploadRow(file, rownum, "1");
+            foreach (string dir in Directory.GetDirectories(folder))
+                addUploadFolder(dir, rownum);
+        }
+
+        //加入一行,返回行号(从1开始)
+        private int addUploadRow(string path, string pid, string type)
+        {
+            DataRow dr = UploadTempTable.NewRow();
+            dr["path"] = path;
+            dr["ID"] = UploadTempTable.Rows.Count + 1;
+            dr["pid"] = pid;
+            dr["type"] = type;
+            dr["rid"] = upid;
+            dr["dfid"] = "";
+            dr["new"] = "0";
+            UploadTempTable.Rows.Add(dr);
+            return UploadTempTable.Rows.Count;
+        }
+
+        /// <summary>
+        /// 暂停/继续传输
+        /// </summary>
+        private void pctKjStop_Click(object sender, EventArgs e)
+        {
+            chkStop = !chkStop;
+            if (chkStop)
+                kjmanualReset.Reset();
+            else
+                kjmanualReset.Set();
+            toolTip1.SetToolTip(pctKjStop, chkStop ? "继续" : "暂停");
+        }
+
+        /// <summary>
+        /// 取消传输
+        /// </summary>
+        private void pctQzDownExit_Click(object sender, EventArgs e)
+        {
+            bgwDownMoreFile.CancelAsync();
+            bgwFileUploadMore.CancelAsync();
+            chkStop = false;
+            kjmanualReset.Set();
+            toolTip1.SetToolTip(pctKjStop, "暂停");
+        }
+
+        private void pctQzInfoExit_Click(object sender, EventArgs e)
+        {
+            panPerinfo.Visible = false;
+        }
+
+        //记录下载次数
+        private void DownDiskFileRecord(string dfid, bool bmore)
+        {
+            try
+            {
+                DiskFileWebServiceSoapClient dfc = new DiskFileWebServiceSoapClient();
+                dfc.DiskFileRecord(Userid, dfid, "1", "1");
+            }
+            catch (Exception) { }
+        }
+
+        //网盘路径转为下载地址的路径
+        private string ChangeString(string dpath)
+        {
+            return dpath.Replace("\\", "/");
+        }
+
+        //取得本地保存文件夹,不存在时创建
+        private string getSavePath(string name)
+        {
+            string path = Path.Combine(Environment.CurrentDirectory, name);
+            Directory.CreateDirectory(path);
+            return path;
+        }
+
+        //文件夹中不重名的文件路径: name, name(1).ext, name(2).ext...
+        private string GetNewFileName(string folder, string name)
+        {
+            string fname = Path.GetFileNameWithoutExtension(name);
+            string ext = Path.GetExtension(name);
+            string newpath = Path.Combine(folder, name);
+            for (int i = 1; File.Exists(newpath); i++)
+                newpath = Path.Combine(folder, fname + "(" + i + ")" + ext);
+            return newpath;
+        }
+
+        /// <summary>
+        /// 文件是否已经下载: 记录中有该文件且时间戳相同
+        /// </summary>
+        private bool BExist(string dfid, string opdate, string xmlName, out string localpath, out string remotepath)
+        {
+            localpath = "";
+            remotepath = "";
+            XmlElement xe = findXML(loadXML(Path.Combine(conpath, xmlName)), dfid);
+            if (xe == null || xe.GetAttribute("opdate") != opdate)
+                return false;
+            localpath = xe.GetAttribute("fname");
+            remotepath = xe.GetAttribute("path");
+            return true;
+        }
+
+        //保存下载记录,已有记录时替换
+        private void saveXML(string dfid, string fname, string path, string opdate, string xmlFile)
+        {
+            XmlDocument doc = loadXML(xmlFile);
+            XmlElement xe = findXML(doc, dfid);
+            if (xe == null)
+                xe = (XmlElement)doc.DocumentElement.AppendChild(doc.CreateElement("file"));
+            xe.SetAttribute("dfid", dfid);
+            xe.SetAttribute("fname", fname);
+            xe.SetAttribute("path", path);
+            xe.SetAttribute("opdate", opdate);
+            writeXML(doc, xmlFile);
+        }
+
+        //保存上传记录
+        private void saveUploadXML(string fname, string fpath, string xmlFile)
+        {
+            XmlDocument doc = loadXML(xmlFile);
+            XmlElement xe = (XmlElement)doc.DocumentElement.AppendChild(doc.CreateElement("file"));
+            xe.SetAttribute("fname", fname);
+            xe.SetAttribute("path", fpath);
+            xe.SetAttribute("opdate", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+            writeXML(doc, xmlFile);
+        }
+
+        //读取记录文件,不存在时为空记录
+        private XmlDocument loadXML(string xmlFile)
+        {
+            XmlDocument doc = new XmlDocument();
+            if (File.Exists(xmlFile))
+                doc.Load(xmlFile);
+            else
+                doc.AppendChild(doc.CreateElement("files"));
+            return doc;
+        }
+
+        private XmlElement findXML(XmlDocument doc, string dfid)
+        {
+            foreach (XmlElement xe in doc.DocumentElement.SelectNodes("file"))
+            {
+                if (xe.GetAttribute("dfid") == dfid)
+                    return xe;
+            }
+            return null;
+        }
+
+        private void writeXML(XmlDocument doc, string xmlFile)
+        {
+            Directory.CreateDirectory(conpath);
+            doc.Save(xmlFile);
+        }
 
         private void pctCz_Click(object sender, System.EventArgs e)
         {

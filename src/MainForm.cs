@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
-using EntFile.FileDataService;
 using System.Drawing.Drawing2D;
 using System.ServiceModel;
 
@@ -141,6 +140,7 @@ namespace EntFile {
         private System.Windows.Forms.PictureBox pictureBox6;
         private System.Windows.Forms.PictureBox pictureBox7;
         private System.Windows.Forms.ToolStripButton toolStripButton2;
+        private System.Windows.Forms.ContextMenuStrip cmsDataFile;
 
         #region FormMove
         /// <summary>
@@ -234,11 +234,414 @@ namespace EntFile {
 
         #endregion
 
+        #region 网盘数据
+        string Userid = SetValue.Instance.UserId;   //用户id
+        string upid = "0";      //当前文件夹id(根目录)
+        long maxFile;           //上传文件大小上限(字节)
+        string dgDiskid;        //选中行的文件id
+        bool formSize;          //窗体是否缩小
+        string[] comarry = new string[3];   //上传返回信息
+        System.Data.DataTable DownTempTable = new System.Data.DataTable();     //下载队列
+        System.Data.DataTable UploadTempTable = new System.Data.DataTable();   //上传队列
+        ManualResetEvent kjmanualReset = new ManualResetEvent(true);           //暂停/继续传输
+        #endregion
+
         /// <summary>
         /// Anchor side the window was docked to when it last auto-hid; it is internal so code
         /// outside this file can read or set it.
         /// </summary>
         internal AnchorStyles StopAanhor;
+
+        public MainForm() {
+            InitializeComponent();
+            foreach (string col in new string[] { "dfid", "Opdate", "fname", "dpath", "rowindex" })
+                DownTempTable.Columns.Add(col);
+            foreach (string col in new string[] { "path", "ID", "pid", "type", "rid", "dfid", "new" })
+                UploadTempTable.Columns.Add(col);
+        }
+
+        #region Windows 窗体设计器生成的代码
+        /// <summary>
+        /// 设计器支持所需的方法
+        /// </summary>
+        private void InitializeComponent() {
+            this.components = new System.ComponentModel.Container();
+            this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
+            this.notifyIcon1 = new System.Windows.Forms.NotifyIcon(this.components);
+            this.timer1 = new System.Windows.Forms.Timer(this.components);
+            this.timer2 = new System.Windows.Forms.Timer(this.components);
+            this.bgwDownMoreFile = new System.ComponentModel.BackgroundWorker();
+            this.bgwFileUploadMore = new System.ComponentModel.BackgroundWorker();
+            this.pctDataUploadFile = new System.Windows.Forms.PictureBox();
+            this.pctSx = new System.Windows.Forms.PictureBox();
+            this.pictureBox5 = new System.Windows.Forms.PictureBox();
+            this.pctCz = new System.Windows.Forms.PictureBox();
+            this.pctMyNews = new System.Windows.Forms.PictureBox();
+            this.pictureBox6 = new System.Windows.Forms.PictureBox();
+            this.pictureBox7 = new System.Windows.Forms.PictureBox();
+            this.dgvData = new System.Windows.Forms.DataGridView();
+            this.chkRows = new System.Windows.Forms.DataGridViewCheckBoxColumn();
+            this.newid = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.newname = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.newtype = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.newFSize = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.newDPath = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.newOpDate = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.newdown = new System.Windows.Forms.DataGridViewImageColumn();
+            this.cmsGrKj = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.tsmiGrFile = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiGrFolder = new System.Windows.Forms.ToolStripMenuItem();
+            this.cmsDataFile = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.tsmifileinfo = new System.Windows.Forms.ToolStripMenuItem();
+            this.panPerinfo = new System.Windows.Forms.Panel();
+            this.lbPerFile = new System.Windows.Forms.Label();
+            this.pctQzInfoExit = new System.Windows.Forms.PictureBox();
+            this.panPerDown = new System.Windows.Forms.Panel();
+            this.lbPerDown = new System.Windows.Forms.Label();
+            this.progressBar2 = new System.Windows.Forms.ProgressBar();
+            this.pctKjStop = new System.Windows.Forms.PictureBox();
+            this.pctQzDownExit = new System.Windows.Forms.PictureBox();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvData)).BeginInit();
+            this.cmsGrKj.SuspendLayout();
+            this.cmsDataFile.SuspendLayout();
+            this.panPerinfo.SuspendLayout();
+            this.panPerDown.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // notifyIcon1
+            // 
+            this.notifyIcon1.Icon = System.Drawing.SystemIcons.Application;
+            this.notifyIcon1.Text = "3D空间";
+            this.notifyIcon1.Visible = true;
+            this.notifyIcon1.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.notifyIcon1_MouseDoubleClick);
+            // 
+            // timer2
+            // 
+            this.timer2.Tick += new System.EventHandler(this.timer2_Tick);
+            // 
+            // bgwDownMoreFile
+            // 
+            this.bgwDownMoreFile.WorkerReportsProgress = true;
+            this.bgwDownMoreFile.WorkerSupportsCancellation = true;
+            this.bgwDownMoreFile.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bgwDownMoreFile_DoWork);
+            this.bgwDownMoreFile.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.bgwDownMoreFile_ProgressChanged);
+            this.bgwDownMoreFile.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.bgwDownMoreFile_RunWorkerCompleted);
+            // 
+            // bgwFileUploadMore
+            // 
+            this.bgwFileUploadMore.WorkerReportsProgress = true;
+            this.bgwFileUploadMore.WorkerSupportsCancellation = true;
+            this.bgwFileUploadMore.DoWork += new System.ComponentModel.DoWorkEventHandler(this.bgwFileUploadMore_DoWork);
+            this.bgwFileUploadMore.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.bgwFileUploadMore_ProgressChanged);
+            this.bgwFileUploadMore.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.bgwFileUploadMore_RunWorkerCompleted);
+            // 
+            // pctDataUploadFile
+            // 
+            this.pctDataUploadFile.BackColor = System.Drawing.Color.SteelBlue;
+            this.pctDataUploadFile.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.pctDataUploadFile.Location = new System.Drawing.Point(8, 8);
+            this.pctDataUploadFile.Name = "pctDataUploadFile";
+            this.pctDataUploadFile.Size = new System.Drawing.Size(80, 28);
+            this.pctDataUploadFile.TabStop = false;
+            this.toolTip1.SetToolTip(this.pctDataUploadFile, "上传");
+            this.pctDataUploadFile.Click += new System.EventHandler(this.pctDataUploadFile_Click);
+            // 
+            // pctSx
+            // 
+            this.pctSx.BackColor = System.Drawing.Color.CadetBlue;
+            this.pctSx.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.pctSx.Location = new System.Drawing.Point(96, 8);
+            this.pctSx.Name = "pctSx";
+            this.pctSx.Size = new System.Drawing.Size(80, 28);
+            this.pctSx.TabStop = false;
+            this.toolTip1.SetToolTip(this.pctSx, "刷新");
+            this.pctSx.Click += new System.EventHandler(this.pctSx_Click);
+            // 
+            // pictureBox5
+            // 
+            this.pictureBox5.BackColor = System.Drawing.Color.SeaGreen;
+            this.pictureBox5.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.pictureBox5.Location = new System.Drawing.Point(184, 8);
+            this.pictureBox5.Name = "pictureBox5";
+            this.pictureBox5.Size = new System.Drawing.Size(80, 28);
+            this.pictureBox5.TabStop = false;
+            this.toolTip1.SetToolTip(this.pictureBox5, "下载");
+            this.pictureBox5.Click += new System.EventHandler(this.pictureBox5_Click);
+            // 
+            // pctCz
+            // 
+            this.pctCz.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.pctCz.BackColor = System.Drawing.Color.DarkOrange;
+            this.pctCz.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.pctCz.Location = new System.Drawing.Point(448, 8);
+            this.pctCz.Name = "pctCz";
+            this.pctCz.Size = new System.Drawing.Size(70, 28);
+            this.pctCz.TabStop = false;
+            this.toolTip1.SetToolTip(this.pctCz, "充值");
+            this.pctCz.Click += new System.EventHandler(this.pctCz_Click);
+            // 
+            // pctMyNews
+            // 
+            this.pctMyNews.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.pctMyNews.BackColor = System.Drawing.Color.Orange;
+            this.pctMyNews.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.pctMyNews.Location = new System.Drawing.Point(526, 8);
+            this.pctMyNews.Name = "pctMyNews";
+            this.pctMyNews.Size = new System.Drawing.Size(70, 28);
+            this.pctMyNews.TabStop = false;
+            this.toolTip1.SetToolTip(this.pctMyNews, "产品规划");
+            this.pctMyNews.Click += new System.EventHandler(this.pctMyNews_Click);
+            // 
+            // pictureBox6
+            // 
+            this.pictureBox6.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.pictureBox6.BackColor = System.Drawing.Color.Goldenrod;
+            this.pictureBox6.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.pictureBox6.Location = new System.Drawing.Point(604, 8);
+            this.pictureBox6.Name = "pictureBox6";
+            this.pictureBox6.Size = new System.Drawing.Size(70, 28);
+            this.pictureBox6.TabStop = false;
+            this.toolTip1.SetToolTip(this.pictureBox6, "官网");
+            this.pictureBox6.Click += new System.EventHandler(this.pictureBox6_Click);
+            // 
+            // pictureBox7
+            // 
+            this.pictureBox7.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.pictureBox7.BackColor = System.Drawing.Color.Peru;
+            this.pictureBox7.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.pictureBox7.Location = new System.Drawing.Point(682, 8);
+            this.pictureBox7.Name = "pictureBox7";
+            this.pictureBox7.Size = new System.Drawing.Size(70, 28);
+            this.pictureBox7.TabStop = false;
+            this.toolTip1.SetToolTip(this.pictureBox7, "论坛");
+            this.pictureBox7.Click += new System.EventHandler(this.pictureBox7_Click);
+            // 
+            // dgvData
+            // 
+            this.dgvData.AllowUserToAddRows = false;
+            this.dgvData.AllowUserToDeleteRows = false;
+            this.dgvData.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+                        | System.Windows.Forms.AnchorStyles.Left)
+                        | System.Windows.Forms.AnchorStyles.Right)));
+            this.dgvData.AutoGenerateColumns = false;
+            this.dgvData.BackgroundColor = System.Drawing.Color.White;
+            this.dgvData.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.chkRows,
+            this.newid,
+            this.newname,
+            this.newtype,
+            this.newFSize,
+            this.newDPath,
+            this.newOpDate,
+            this.newdown});
+            this.dgvData.Location = new System.Drawing.Point(8, 44);
+            this.dgvData.MultiSelect = false;
+            this.dgvData.Name = "dgvData";
+            this.dgvData.RowHeadersVisible = false;
+            this.dgvData.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dgvData.Size = new System.Drawing.Size(744, 400);
+            this.dgvData.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvData_CellDoubleClick);
+            this.dgvData.CellMouseDown += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgvData_CellMouseDown);
+            // 
+            // chkRows
+            // 
+            this.chkRows.HeaderText = "";
+            this.chkRows.Name = "chkRows";
+            this.chkRows.Width = 30;
+            // 
+            // newid
+            // 
+            this.newid.DataPropertyName = "DfId";
+            this.newid.Name = "newid";
+            this.newid.Visible = false;
+            // 
+            // newname
+            // 
+            this.newname.DataPropertyName = "FName";
+            this.newname.HeaderText = "名称";
+            this.newname.Name = "newname";
+            this.newname.ReadOnly = true;
+            this.newname.Width = 300;
+            // 
+            // newtype
+            // 
+            this.newtype.DataPropertyName = "FType";
+            this.newtype.HeaderText = "类型";
+            this.newtype.Name = "newtype";
+            this.newtype.ReadOnly = true;
+            this.newtype.Width = 60;
+            // 
+            // newFSize
+            // 
+            this.newFSize.DataPropertyName = "FSize";
+            this.newFSize.HeaderText = "大小(KB)";
+            this.newFSize.Name = "newFSize";
+            this.newFSize.ReadOnly = true;
+            this.newFSize.Width = 90;
+            // 
+            // newDPath
+            // 
+            this.newDPath.DataPropertyName = "DPath";
+            this.newDPath.Name = "newDPath";
+            this.newDPath.Visible = false;
+            // 
+            // newOpDate
+            // 
+            this.newOpDate.DataPropertyName = "OpDate";
+            this.newOpDate.HeaderText = "时间";
+            this.newOpDate.Name = "newOpDate";
+            this.newOpDate.ReadOnly = true;
+            this.newOpDate.Width = 150;
+            // 
+            // newdown
+            // 
+            this.newdown.DefaultCellStyle.NullValue = null;
+            this.newdown.HeaderText = "";
+            this.newdown.Name = "newdown";
+            this.newdown.ReadOnly = true;
+            this.newdown.Width = 30;
+            // 
+            // cmsGrKj
+            // 
+            this.cmsGrKj.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.tsmiGrFile,
+            this.tsmiGrFolder});
+            this.cmsGrKj.Name = "cmsGrKj";
+            // 
+            // tsmiGrFile
+            // 
+            this.tsmiGrFile.Name = "tsmiGrFile";
+            this.tsmiGrFile.Text = "上传文件";
+            this.tsmiGrFile.Click += new System.EventHandler(this.tsmiGrFile_Click);
+            // 
+            // tsmiGrFolder
+            // 
+            this.tsmiGrFolder.Name = "tsmiGrFolder";
+            this.tsmiGrFolder.Text = "上传文件夹";
+            this.tsmiGrFolder.Click += new System.EventHandler(this.tsmiGrFolder_Click);
+            // 
+            // cmsDataFile
+            // 
+            this.cmsDataFile.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.tsmifileinfo});
+            this.cmsDataFile.Name = "cmsDataFile";
+            // 
+            // tsmifileinfo
+            // 
+            this.tsmifileinfo.Name = "tsmifileinfo";
+            this.tsmifileinfo.Text = "属性";
+            this.tsmifileinfo.Click += new System.EventHandler(this.tsmifileinfo_Click);
+            // 
+            // panPerinfo
+            // 
+            this.panPerinfo.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
+                        | System.Windows.Forms.AnchorStyles.Right)));
+            this.panPerinfo.BackColor = System.Drawing.Color.LightYellow;
+            this.panPerinfo.Controls.Add(this.lbPerFile);
+            this.panPerinfo.Controls.Add(this.pctQzInfoExit);
+            this.panPerinfo.Location = new System.Drawing.Point(8, 450);
+            this.panPerinfo.Name = "panPerinfo";
+            this.panPerinfo.Size = new System.Drawing.Size(744, 28);
+            this.panPerinfo.Visible = false;
+            // 
+            // lbPerFile
+            // 
+            this.lbPerFile.AutoSize = true;
+            this.lbPerFile.Location = new System.Drawing.Point(6, 8);
+            this.lbPerFile.Name = "lbPerFile";
+            // 
+            // pctQzInfoExit
+            // 
+            this.pctQzInfoExit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.pctQzInfoExit.BackColor = System.Drawing.Color.DarkGray;
+            this.pctQzInfoExit.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.pctQzInfoExit.Location = new System.Drawing.Point(718, 4);
+            this.pctQzInfoExit.Name = "pctQzInfoExit";
+            this.pctQzInfoExit.Size = new System.Drawing.Size(20, 20);
+            this.pctQzInfoExit.TabStop = false;
+            this.toolTip1.SetToolTip(this.pctQzInfoExit, "关闭");
+            this.pctQzInfoExit.Click += new System.EventHandler(this.pctQzInfoExit_Click);
+            // 
+            // panPerDown
+            // 
+            this.panPerDown.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
+                        | System.Windows.Forms.AnchorStyles.Right)));
+            this.panPerDown.Controls.Add(this.lbPerDown);
+            this.panPerDown.Controls.Add(this.progressBar2);
+            this.panPerDown.Controls.Add(this.pctKjStop);
+            this.panPerDown.Controls.Add(this.pctQzDownExit);
+            this.panPerDown.Location = new System.Drawing.Point(8, 484);
+            this.panPerDown.Name = "panPerDown";
+            this.panPerDown.Size = new System.Drawing.Size(744, 28);
+            this.panPerDown.Visible = false;
+            // 
+            // lbPerDown
+            // 
+            this.lbPerDown.AutoSize = true;
+            this.lbPerDown.Location = new System.Drawing.Point(6, 8);
+            this.lbPerDown.Name = "lbPerDown";
+            // 
+            // progressBar2
+            // 
+            this.progressBar2.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+                        | System.Windows.Forms.AnchorStyles.Right)));
+            this.progressBar2.Location = new System.Drawing.Point(80, 7);
+            this.progressBar2.Name = "progressBar2";
+            this.progressBar2.Size = new System.Drawing.Size(600, 14);
+            // 
+            // pctKjStop
+            // 
+            this.pctKjStop.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.pctKjStop.BackColor = System.Drawing.Color.Gold;
+            this.pctKjStop.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.pctKjStop.Location = new System.Drawing.Point(690, 4);
+            this.pctKjStop.Name = "pctKjStop";
+            this.pctKjStop.Size = new System.Drawing.Size(20, 20);
+            this.pctKjStop.TabStop = false;
+            this.toolTip1.SetToolTip(this.pctKjStop, "暂停");
+            this.pctKjStop.Click += new System.EventHandler(this.pctKjStop_Click);
+            // 
+            // pctQzDownExit
+            // 
+            this.pctQzDownExit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.pctQzDownExit.BackColor = System.Drawing.Color.IndianRed;
+            this.pctQzDownExit.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.pctQzDownExit.Location = new System.Drawing.Point(718, 4);
+            this.pctQzDownExit.Name = "pctQzDownExit";
+            this.pctQzDownExit.Size = new System.Drawing.Size(20, 20);
+            this.pctQzDownExit.TabStop = false;
+            this.toolTip1.SetToolTip(this.pctQzDownExit, "取消");
+            this.pctQzDownExit.Click += new System.EventHandler(this.pctQzDownExit_Click);
+            // 
+            // MainForm
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(760, 520);
+            this.Controls.Add(this.pctDataUploadFile);
+            this.Controls.Add(this.pctSx);
+            this.Controls.Add(this.pictureBox5);
+            this.Controls.Add(this.pctCz);
+            this.Controls.Add(this.pctMyNews);
+            this.Controls.Add(this.pictureBox6);
+            this.Controls.Add(this.pictureBox7);
+            this.Controls.Add(this.dgvData);
+            this.Controls.Add(this.panPerinfo);
+            this.Controls.Add(this.panPerDown);
+            this.Name = "MainForm";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "3D空间";
+            this.Load += new System.EventHandler(this.MainForm_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.dgvData)).EndInit();
+            this.cmsGrKj.ResumeLayout(false);
+            this.cmsDataFile.ResumeLayout(false);
+            this.panPerinfo.ResumeLayout(false);
+            this.panPerinfo.PerformLayout();
+            this.panPerDown.ResumeLayout(false);
+            this.panPerDown.PerformLayout();
+            this.ResumeLayout(false);
+        }
+        #endregion
 
         /// <summary>
         /// 正在使用的资源。
