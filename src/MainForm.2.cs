@@ -1043,10 +1043,14 @@ namespace EntFile
         private XmlDocument loadXML(string xmlFile)
         {
             XmlDocument doc = new XmlDocument();
-            if (File.Exists(xmlFile))
+            try
+            {
                 doc.Load(xmlFile);
-            else
+            }
+            catch (IOException)
+            {
                 doc.AppendChild(doc.CreateElement("files"));
+            }
             return doc;
         }
 

@@ -495,7 +495,7 @@ namespace EntFile {
             // 
             // newdown
             // 
-            this.newdown.DefaultCellStyle.NullValue = null;
+            this.newdown.DefaultCellStyle.NullValue = new System.Drawing.Bitmap(1, 1);
             this.newdown.HeaderText = "";
             this.newdown.Name = "newdown";
             this.newdown.ReadOnly = true;
