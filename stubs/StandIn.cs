@@ -1,6 +1,7 @@
 // Stand-in for the product's web services (NewClientLib, DiskFileWebService and the file server),
 // which cannot be had here. It hosts, on 127.0.0.1, the members the program calls, with state kept
-// in the data folder named on the command line (seeded from seed.xml beside this file).
+// in the data folder named on the command line (seeded from seed.xml beside this file). An edition's
+// installer is a copy of this program, which started with no arguments stands in for the installer.
 //   usage: mono StandIn.exe DATA_DIR
 using System;
 using System.Data;
@@ -54,19 +55,17 @@ namespace StandIn
             Table("editions", "type", "vname", "cdate", "content", "link", "mustflag");
             Table("files", "DfId", "Pid", "Rid", "Uid", "FName", "FType", "FSize", "DPath", "OpDate", "DownNum");
             string state = Path.Combine(DataDir, "state.xml");
-            bool fresh = !File.Exists(state);
-            State.ReadXml(fresh ? seed : state, XmlReadMode.IgnoreSchema);
-            if (fresh)
+            State.ReadXml(File.Exists(state) ? state : seed, XmlReadMode.IgnoreSchema);
+            // Each edition's installer is this program, which started with no arguments only notes
+            // that it ran (see Main).
+            foreach (DataRow ed in State.Tables["editions"].Rows)
             {
-                // Each edition's installer is made once, so its link has a body to fetch.
-                foreach (DataRow ed in State.Tables["editions"].Rows)
-                {
-                    string body = BodyPath(ed["link"].ToString());
-                    Directory.CreateDirectory(Path.GetDirectoryName(body));
-                    File.WriteAllText(body, "stand-in installer of edition " + ed["vname"] + "\n");
-                }
-                Save();
+                string body = BodyPath(ed["link"].ToString());
+                Directory.CreateDirectory(Path.GetDirectoryName(body));
+                if (!File.Exists(body))
+                    File.Copy(typeof(Store).Assembly.Location, body);
             }
+            Save();
         }
 
         static void Table(string name, params string[] columns)
@@ -275,6 +274,12 @@ namespace StandIn
     {
         static void Main(string[] args)
         {
+            if (args.Length == 0)
+            {
+                // Started as the stand-in installer: leave a note beside itself.
+                File.WriteAllText(typeof(Store).Assembly.Location + ".ran", "installed\n");
+                return;
+            }
             Store.DataDir = Path.GetFullPath(args[0]);
             Directory.CreateDirectory(Store.DataDir);
             Store.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed.xml"));
@@ -286,7 +291,7 @@ namespace StandIn
             ServiceHost lib = new ServiceHost(typeof(NewClientLib), new Uri("http://127.0.0.1:8731/NewClientLib.asmx"));
             lib.AddServiceEndpoint(typeof(NewClientLibSoap), binding, "");
             lib.Open();
-            ServiceHost disk = new ServiceHost(typeof(DiskFileWebService), new Uri("http://127.0.0.1:8731/DiskFileWebService.asmx"));
+            ServiceHost disk = new ServiceHost(typeof(DiskFileWebService), new Uri("http://127.0.0.1:8733/DiskFileWebService.asmx"));
             disk.AddServiceEndpoint(typeof(DiskFileWebServiceSoap), binding, "");
             disk.Open();
 
