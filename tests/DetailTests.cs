@@ -30,7 +30,7 @@ namespace EntFile.Tests
             List<string> seen = new List<string>();
             Ui.Run(() =>
             {
-                MainForm mf = OpenMain(uid);
+                MainForm mf = TransferTests.OpenMain(uid);
                 TransferTests.Upload(mf, Path.Combine(local, "plans"), TransferTests.Sample(local, "a.bin", 5000), TransferTests.Sample(local, "b.bin", 10));
                 TransferTests.Download(mf, "a.bin");
                 foreach (string name in new[] { "a.bin", "b.bin", "plans" })
@@ -54,11 +54,6 @@ namespace EntFile.Tests
             }, seen);
         }
 
-        static MainForm OpenMain(string uid)
-        {
-            return TransferTests.OpenMain(uid);
-        }
-
         [Fact]
         public void DoubleClickOpensOnlyTheDownloadedCopy()
         {
@@ -71,7 +66,7 @@ namespace EntFile.Tests
             File.WriteAllText(script, "#!/bin/sh\necho opened >> " + opened + "\n");
             Ui.Run(() =>
             {
-                MainForm mf = OpenMain(uid);
+                MainForm mf = TransferTests.OpenMain(uid);
                 TransferTests.Upload(mf, script, TransferTests.Sample(local, "b.bin", 10));
                 TransferTests.Download(mf, "open.sh");
                 Process.Start("chmod", "+x DiskFile/open.sh").WaitForExit();
@@ -87,7 +82,7 @@ namespace EntFile.Tests
         {
             Ui.Run(() =>
             {
-                MainForm mf = OpenMain(StandIn.NewUser());
+                MainForm mf = TransferTests.OpenMain(StandIn.NewUser());
                 mf.WindowState = FormWindowState.Minimized;
                 Ui.Call(mf, "notifyIcon1_MouseDoubleClick", null, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
                 Assert.Equal(FormWindowState.Normal, mf.WindowState);
@@ -119,7 +114,7 @@ namespace EntFile.Tests
             Environment.SetEnvironmentVariable("PATH", bin + ":" + Environment.GetEnvironmentVariable("PATH"));
             Ui.Run(() =>
             {
-                MainForm mf = OpenMain(StandIn.NewUser());
+                MainForm mf = TransferTests.OpenMain(StandIn.NewUser());
                 foreach (string handler in new[] { "pctCz_Click", "pctMyNews_Click", "pictureBox6_Click", "pictureBox7_Click" })
                     Ui.Click(mf, handler);
                 Assert.True(Ui.Until(() => File.Exists(opened) && File.ReadAllLines(opened).Length == 4, 10000), "not every page was opened");
