@@ -58,8 +58,11 @@ namespace EntFile.Tests
             return queue;
         }
 
-        /// <summary>Runs body on the UI thread in a fresh working folder holding images/; returns that folder.</summary>
-        public static string Run(Action body)
+        /// <summary>
+        /// Runs body on the UI thread in a fresh working folder holding images/; returns that folder.
+        /// stuck, asked from the test's thread while body runs, fails the test with the text it returns.
+        /// </summary>
+        public static string Run(Action body, Func<string> stuck = null)
         {
             string work = NewFolder();
             Directory.CreateDirectory(Path.Combine(work, "images"));
@@ -78,8 +81,15 @@ namespace EntFile.Tests
                     done.Set();
                 }
             });
-            if (!done.WaitOne(TimeSpan.FromSeconds(90)))
-                throw new TimeoutException("the form thread did not finish");
+            Stopwatch sw = Stopwatch.StartNew();
+            while (!done.WaitOne(100))
+            {
+                string why = stuck == null ? null : stuck();
+                if (why != null)
+                    throw new TimeoutException(why);
+                if (sw.Elapsed > TimeSpan.FromSeconds(90))
+                    throw new TimeoutException("the form thread did not finish");
+            }
             if (error != null)
                 ExceptionDispatchInfo.Capture(error).Throw();
             return work;

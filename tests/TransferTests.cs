@@ -117,6 +117,40 @@ namespace EntFile.Tests
         }
 
         [Fact]
+        public void ListRefreshesOnTheWindowThreadFromTimerAndWorkerWithoutHanging()
+        {
+            string uid = StandIn.NewUser();
+            string gone = Path.Combine(Ui.NewFolder(), "gone.bin");
+            int refreshes = 0;
+            long beat = DateTime.UtcNow.Ticks;
+            Ui.Run(() =>
+            {
+                MainForm mf = OpenMain(uid);
+                Func<Action, bool> refresh = start =>
+                {
+                    object before = Grid(mf).DataSource;
+                    start();
+                    bool answered = Ui.Until(() =>
+                    {
+                        System.Threading.Interlocked.Exchange(ref beat, DateTime.UtcNow.Ticks);
+                        return Grid(mf).DataSource != before && !Ui.Get<Timer>(mf, "timer2").Enabled;
+                    });
+                    refreshes++;
+                    return answered;
+                };
+                for (int i = 0; i < 20; i++)
+                {
+                    // A file that cannot be read: the upload worker's RunWorkerCompleted refreshes.
+                    Assert.True(refresh(() => Ui.Call(mf, "queueUpload", new object[] { new[] { gone } })), "no refresh from the worker");
+                    // An empty queue: timer2's tick refreshes.
+                    Assert.True(refresh(() => Ui.Get<Timer>(mf, "timer2").Enabled = true), "no refresh from the timer");
+                }
+            }, () => DateTime.UtcNow.Ticks - System.Threading.Interlocked.Read(ref beat) > TimeSpan.FromSeconds(20).Ticks
+                ? "refresh " + (refreshes + 1) + " did not answer within 20 s" : null);
+            Assert.Equal(40, refreshes);
+        }
+
+        [Fact]
         public void DownloadSavesCheckedFilesRecordsThemAndMarksRows()
         {
             StandIn stand = StandIn.Shared;
