@@ -33,7 +33,7 @@ namespace EntFile
             try
             {
                 NewClientLibSoapClient ncl = new NewClientLibSoapClient();
-                DataTable dt = ncl.GetEdition("1");
+                DataTable dt = WebCall.Run(() => ncl.GetEdition("1"));
                 if (dt.Rows.Count > 0 && dt.Rows[0]["vname"].ToString() != Application.ProductVersion)
                 {
                     DownUpdate du = new DownUpdate(dt);
@@ -62,13 +62,9 @@ namespace EntFile
             }
             try
             {
-                string uid;
-                string gold;
-                string headurl;
-                string sid;
-                string comid;
+                string uid = "", gold = "", headurl = "", sid = "", comid = "";
                 NewClientLibSoapClient ncl = new NewClientLibSoapClient();
-                if (!ncl.LogIn(out uid, out gold, out headurl, out sid, out comid, name, tbPass.Text))
+                if (!WebCall.Run(() => ncl.LogIn(out uid, out gold, out headurl, out sid, out comid, name, tbPass.Text)))
                 {
                     lbTip.Text = "用户名或密码错误";
                     return;

@@ -680,8 +680,8 @@ namespace EntFile
                     // fname is reused for AddFolder's first out value; "1" marks a newly created
                     // folder, so its files are later checked against the server listing for
                     // duplicates.
-                    dfc.AddFolder(out fname, out dfid, fname, Userid,pFid, pdfid,
-                        "0", "1", "1");
+                    WebCall.Run(() => dfc.AddFolder(out fname, out dfid, fname, Userid,pFid, pdfid,
+                        "0", "1", "1"));
                     if (fname == "1")
                     {
                         chkUpload = true;
@@ -723,7 +723,7 @@ namespace EntFile
                     {
                         string err = "0", message = "0";
                         DiskFileWebServiceSoapClient dfc = new DiskFileWebServiceSoapClient();
-                        System.Data.DataTable dtc = dfc.GetDiskFile(out err, out message, Userid, rfid, 0);
+                        System.Data.DataTable dtc = WebCall.Run(() => dfc.GetDiskFile(out err, out message, Userid, rfid, 0));
                         int ddrs = dtc.Rows.Count;
                         for (int j = 0; j < ddrs; j++)
                         {
@@ -797,10 +797,10 @@ namespace EntFile
         {
             try
             {
-                string newrid;
-                string uploadSize;
+                string newrid = "";
+                string uploadSize = "";
                 DiskFileWebServiceSoapClient dfc = new DiskFileWebServiceSoapClient();
-                DataTable dt = dfc.GetDiskFile(out newrid, out uploadSize, Userid, upid, 0);
+                DataTable dt = WebCall.Run(() => dfc.GetDiskFile(out newrid, out uploadSize, Userid, upid, 0));
                 upid = newrid;
                 maxFile = Convert.ToInt64(uploadSize) * 1024 * 1024;
                 dgvData.DataSource = dt;
@@ -969,7 +969,7 @@ namespace EntFile
             try
             {
                 DiskFileWebServiceSoapClient dfc = new DiskFileWebServiceSoapClient();
-                dfc.DiskFileRecord(Userid, dfid, "1", "1");
+                WebCall.Run(() => dfc.DiskFileRecord(Userid, dfid, "1", "1"));
             }
             catch (Exception) { }
         }
