@@ -220,7 +220,11 @@ namespace EntFile.Tests
                 Assert.Equal(held, bar.Value);
                 Assert.True(held < 30 * 1024 * 1024);
                 Ui.Click(mf, "pctKjStop_Click");
-                Assert.True(Ui.Until(() => bar.Value > held, 5000), "the download did not go on");
+                // Watched on disk: the running transfer's progress messages keep the window's
+                // queue busy until it ends. Paused again, it is cancelled before it can end.
+                string part = Path.Combine(Environment.CurrentDirectory, "DiskFile", "big.bin");
+                Assert.True(System.Threading.SpinWait.SpinUntil(() => new System.IO.FileInfo(part).Length > held, 5000), "the download did not go on");
+                Ui.Click(mf, "pctKjStop_Click");
                 Ui.Click(mf, "pctQzDownExit_Click");
                 Assert.True(Ui.Until(() => !Ui.Get<System.ComponentModel.BackgroundWorker>(mf, "bgwDownMoreFile").IsBusy));
                 Assert.False(Ui.Get<Panel>(mf, "panPerDown").Visible);
