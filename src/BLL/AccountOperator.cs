@@ -16,7 +16,7 @@ namespace EntFile.BLL
         string ComUrl = "api/Com/GetInfo";
         string ComListUrl = "api/Com/GetComList";
 
-        private ILog log = LogManager.Exists("SystemLog");
+        private ILog log = LogManager.GetLogger("SystemLog");
 
         public AccountInfo Login(string username, string password,string DeviceType)
         {
@@ -84,7 +84,7 @@ namespace EntFile.BLL
                         foreach (DataRow row in ds.Tables[0].Rows)
                         {
                             info.shortname = row["shortname"].ToString();
-                            info.comname = row["shortname"].ToString();
+                            info.comname = row["comname"].ToString();
                             info.logo = row["logo"].ToString();
                             info.paynum = row["paynum"].ToString();
                             info.paystatus = row["paystatus"].ToString();

@@ -22,11 +22,7 @@ namespace EntFile.BLL
         private string BaseUrl = "http://crm.example/";
 
         #region 获取公共信息
-        /// <summary>
-        /// LogManager.Exists returns null unless a logger named SystemLog is configured, so the
-        /// log4net setup must declare it.
-        /// </summary>
-        private ILog log = LogManager.Exists("SystemLog");
+        private ILog log = LogManager.GetLogger("SystemLog");
         /// <summary>
         /// 获取版本号
         /// </summary>

@@ -73,10 +73,7 @@ namespace EntFile.BLL
         /// </summary>
         private string FileInfo = "api/File/GetFileInfo";
 
-        /// <summary>
-        /// This logger is null unless log4net has been configured with a logger named SystemLog.
-        /// </summary>
-        private ILog log = LogManager.Exists("SystemLog");
+        private ILog log = LogManager.GetLogger("SystemLog");
 
         /// <summary>
         /// 获取文件根目录
@@ -371,7 +368,7 @@ namespace EntFile.BLL
         /// <returns></returns>
         public string CreateFile(string TokenId, string Pid, string Rid, string Url, string Name, string Size)
         {
-            string url = this.CreateFileInfo + "?TokenId=" + TokenId + "&Pid=" + Pid + "&Rid=" + Rid + "&Url=" + Url + "&Name=" + Name + "&Size=" + Size;
+            string url = this.CreateFileInfo + "?TokenId=" + TokenId + "&Pid=" + Pid + "&Rid=" + Rid + "&Url=" + Uri.EscapeDataString(Url ?? "") + "&Name=" + Uri.EscapeDataString(Name ?? "") + "&Size=" + Size;
             try
             {
                 // 构建HttpClient
@@ -417,7 +414,7 @@ namespace EntFile.BLL
         {
             // This call goes to the CadFile controller, unlike the others, which are under
             // api/File.
-            string url = this.CreateFolderInfo + "?TokenId=" + TokenId + "&Pid=" + Pid + "&Name=" + Name;
+            string url = this.CreateFolderInfo + "?TokenId=" + TokenId + "&Pid=" + Pid + "&Name=" + Uri.EscapeDataString(Name ?? "");
             try
             {
                 // 构建HttpClient
@@ -612,7 +609,7 @@ namespace EntFile.BLL
         /// <returns></returns>
         public object GetFileExtId(string TokenId, string FileExt)
         {
-            string url = this.FileExtId + "?TokenId=" + TokenId + "&FileExt=" + FileExt;
+            string url = this.FileExtId + "?TokenId=" + TokenId + "&FileExt=" + Uri.EscapeDataString(FileExt ?? "");
             try
             {
                 // 构建HttpClient

@@ -12,7 +12,7 @@ namespace EntFile.BLL
     public class ProjectDetailOperator
     {
         string BaseUrl = "http://192.168.0.92:8081/";
-        private ILog log = LogManager.Exists("SystemLog");
+        private ILog log = LogManager.GetLogger("SystemLog");
 
         /// <summary>
         /// 项目明细查询
@@ -87,7 +87,7 @@ namespace EntFile.BLL
                 HttpResponseMessage response = client.GetAsync("api/FbProject/Gettype").Result;
                 string resJson = "";
                 resJson = response.Content.ReadAsStringAsync().Result;
-                if (resJson != null)
+                if (response.IsSuccessStatusCode)
                 {
                     return JsonHelper.JsonToDataTable(resJson);
                 }
@@ -118,10 +118,10 @@ namespace EntFile.BLL
                 HttpClient client = new HttpClient();
                 client.BaseAddress = new Uri(BaseUrl);
                 client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
-                HttpResponseMessage response = client.GetAsync("api/ProjectDetail/GetProjectSearchDetailList?ProjId=" + ProjId + "&DetailName=" + DetailName).Result;
+                HttpResponseMessage response = client.GetAsync("api/ProjectDetail/GetProjectSearchDetailList?ProjId=" + ProjId + "&DetailName=" + Uri.EscapeDataString(DetailName ?? "")).Result;
                 string resJson = "";
                 resJson = response.Content.ReadAsStringAsync().Result;
-                if (resJson != null)
+                if (response.IsSuccessStatusCode)
                 {
                     return JsonHelper.JsonToDataTable(resJson);
                 }
@@ -210,7 +210,7 @@ namespace EntFile.BLL
                 HttpResponseMessage response = client.GetAsync("api/ProjectDetail/GetProjectDetailDetail?DetailId=" + DetailId).Result;
                 string resJson = "";
                 resJson = response.Content.ReadAsStringAsync().Result;
-                if (resJson != null)
+                if (response.IsSuccessStatusCode)
                 {
                     return JsonHelper.JsonToDataTable(resJson);
                 }

@@ -12,7 +12,7 @@ namespace EntFile.BLL
     public class ProjectOperator
     {
         string BaseUrl = "http://projects.example/";
-        private ILog log = LogManager.Exists("SystemLog");
+        private ILog log = LogManager.GetLogger("SystemLog");
 
         /// <summary>
         /// 查询项目列表
@@ -136,7 +136,7 @@ namespace EntFile.BLL
                 HttpResponseMessage response = client.GetAsync("api/Project/GetProjectDetail?ProjId1=" + ProjId).Result;
                 string resJson = "";
                 resJson = response.Content.ReadAsStringAsync().Result;
-                if (resJson != null)
+                if (response.IsSuccessStatusCode)
                 {
                     return JsonHelper.JsonToDataTable(resJson);
                 }
@@ -158,10 +158,10 @@ namespace EntFile.BLL
                 HttpClient client = new HttpClient();
                 client.BaseAddress = new Uri(BaseUrl);
                 client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
-                HttpResponseMessage response = client.GetAsync("api/Project/SaveProjectInfo?ProjName=" + ProjName + "&ProjNum=" + ProjNum + "&AttachProjId=" + AttachProjId + "&Customer="+ Customer + "&ProjManager="+ ProjManager).Result;
+                HttpResponseMessage response = client.GetAsync("api/Project/SaveProjectInfo?ProjName=" + Uri.EscapeDataString(ProjName ?? "") + "&ProjNum=" + Uri.EscapeDataString(ProjNum ?? "") + "&AttachProjId=" + AttachProjId + "&Customer="+ Uri.EscapeDataString(Customer ?? "") + "&ProjManager="+ Uri.EscapeDataString(ProjManager ?? "")).Result;
                 string resJson = "";
                 resJson = response.Content.ReadAsStringAsync().Result;
-                return true;
+                return response.IsSuccessStatusCode;
             }
             catch (Exception e)
             {
