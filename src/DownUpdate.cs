@@ -71,7 +71,8 @@ namespace EntFile
 
                 this.BeginInvoke(new MethodInvoker(() =>
                 {
-                    this.progressBar1.Maximum = (int)totalBytes;
+                    if (totalBytes > 0)
+                        this.progressBar1.Maximum = (int)totalBytes;
                 }));
                 //文件保存路径
                 string path = System.IO.Path.GetTempPath() + "3D空间精简版.exe";
@@ -115,7 +116,7 @@ namespace EntFile
             }
             catch (Exception ex)
             {
-
+                throw;
             }
         }
 

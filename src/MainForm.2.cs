@@ -86,6 +86,7 @@ namespace EntFile
                 }
 
                 DownTbNum = 0;
+                DownTempTable.Rows.Clear();
                 string filenames = "";
                 string DfId = "";
                 string DOpdate = "";
@@ -205,9 +206,9 @@ namespace EntFile
                     this.BeginInvoke(new MethodInvoker(delegate()
                     {
                         // The cast to int wraps for files over 2 GB. ContentLength is -1 when the
-                        // server sends no length, which makes Maximum invalid; that error is
-                        // thrown on the UI thread, not here.
-                        progressBar2.Maximum = (int)totalBytes;
+                        // server sends no length, and Maximum is then left as it is.
+                        if (totalBytes > 0)
+                            progressBar2.Maximum = (int)totalBytes;
                     }));
 
                     string fname = filename;
@@ -301,7 +302,7 @@ namespace EntFile
 					//下载错误
 					string ty = e.Result.ToString();
 					// A failure stops the whole batch; files still queued are not started, and
-					// DownTempTable is not cleared here.
+					// the next batch clears DownTempTable.
 					if(ty=="1")
 					{
 						panPerDown.Visible = false;
@@ -368,9 +369,9 @@ namespace EntFile
                 string upid = infoarray[4];		
 				
                 DiskFileWebServiceSoapClient dfc = new DiskFileWebServiceSoapClient();
-				// The file is opened ReadWrite, so uploading a file that another program holds
-				// open fails and ends up as result "5".
-				using(System.IO.FileStream fs = new System.IO.FileStream(fpath,System.IO.FileMode.Open,System.IO.FileAccess.ReadWrite)) 
+				// The file is opened for reading only, and shared, so a read-only file or one that
+				// another program holds open can be uploaded.
+				using(System.IO.FileStream fs = new System.IO.FileStream(fpath,System.IO.FileMode.Open,System.IO.FileAccess.Read,System.IO.FileShare.ReadWrite)) 
 				{
 					if(bgwFileUploadMore.CancellationPending)
 					{
@@ -488,6 +489,7 @@ namespace EntFile
                         e.Result = "3";
                         return;
 					}
+					e.Result="1";
 				}
 		     }
 			catch

@@ -10,7 +10,7 @@ namespace EntFile
 {
     public class OSSHelper
     {
-        public String EndPoint = "http://oss-cn-beijing.aliyuncs.com";
+        public String EndPoint = "https://oss-cn-beijing.aliyuncs.com";
         public String BucketName = "belvenex-file"; //冷备BucketName
         public String CoverBucketName = "belvenex-file-cover";
         public String PublicBucketName = "belvenex-file-preview";
@@ -49,7 +49,7 @@ namespace EntFile
         public Int32 partSize = 1024 * 1024 * 5;
         public List<PartETag> _partETagList = new List<PartETag>();
         public List<Model.DownLoadFileInfoPart> _partDownloadList = new List<Model.DownLoadFileInfoPart>();
-        log4net.ILog log = log4net.LogManager.Exists("SystemLog");
+        log4net.ILog log = log4net.LogManager.GetLogger("SystemLog");
         Int32 FinishPartCount = 0;
         /// <summary>
         /// 创建保存路径，并返回该路径，避免重名
@@ -112,9 +112,9 @@ namespace EntFile
                     }
                 }
                 FileInfo _fileInfo = new FileInfo(FilePath);
-                Int32 FileLength = (Int32)_fileInfo.Length;
+                Int64 FileLength = _fileInfo.Length;
                 //分成5M为单元分块上传
-                Int32 partCount = FileLength / partSize;
+                Int32 partCount = (Int32)(FileLength / partSize);
                 if (FileLength % partSize != 0)
                 {
                     partCount++;
@@ -201,7 +201,7 @@ namespace EntFile
         /// <param name="UploadId"></param>
         /// <param name="partCount"></param>
         /// <param name="FilePath"></param>
-        public void UploadPart(OssClient _ossClient, String Key, String UploadId, Int32 partCount, String FilePath, Int32 FileLength, String FileId)
+        public void UploadPart(OssClient _ossClient, String Key, String UploadId, Int32 partCount, String FilePath, Int64 FileLength, String FileId)
         {
             try
             {
@@ -214,11 +214,11 @@ namespace EntFile
                     {
                         // This is the byte offset of the part. Part index 2 with 5 MB parts starts
                         // at 10,485,760.
-                        var i = partSize * partCount;
+                        var i = (Int64)partSize * partCount;
                         fs.Seek(i, SeekOrigin.Begin);
                         // The last part takes only the remainder. For a 12 MB file, part index 2
                         // is 12,582,912 − 10,485,760 = 2,097,152 bytes.
-                        Int32 size = (partSize < FileLength - i) ? partSize : FileLength - i;
+                        Int32 size = (Int32)((partSize < FileLength - i) ? partSize : FileLength - i);
                         UploadPartRequest uploadPartRequest = new UploadPartRequest(BucketName, Key, UploadId);
                         uploadPartRequest.InputStream = fs;
                         uploadPartRequest.PartSize = size;
@@ -351,7 +351,8 @@ namespace EntFile
                 OssObject _object;
                 try
                 {
-                    // This full GET is used here for the metadata, to learn the object length.
+                    // This full GET is used here for the metadata, to learn the object length; its
+                    // content is not read, and is closed once the length is known.
                     _object = _ossClient.GetObject(BucketName, OssKey);
                 }
                 catch(Exception ex)
@@ -360,14 +361,15 @@ namespace EntFile
                     return -2;
                 }
                 long fileLength = _object.Metadata.ContentLength;
+                _object.Content.Dispose();
 
                 int partCount = CalPartCount(fileLength, partSize);
                 for (int i = 0; i < partCount; ++i)
                 {
                     // Part ranges are inclusive. A 12 MB object gives parts 0–5,242,879, then
                     // 5,242,880–10,485,759, then 10,485,760–12,582,911.
-                    int startPos = partSize * i;
-                    long endPos = partSize * i + ((partSize < fileLength - startPos) ? partSize : fileLength - startPos) - 1;
+                    long startPos = (long)partSize * i;
+                    long endPos = startPos + ((partSize < fileLength - startPos) ? partSize : fileLength - startPos) - 1;
                     _partDownloadList.Add(new Model.DownLoadFileInfoPart() { FileName = FileName, FromPosition = startPos, EndPosition = endPos, Index = i, Status = Model.DownloadStatus.未下载 });
                 }
                 // Parts are assembled in a Temp subfolder and moved into BasePath only after the
@@ -392,10 +394,6 @@ namespace EntFile
                     }
                     log.Info("文件" + _downLoadFileInfoPart.FileName + _downLoadFileInfoPart.Index + " End!");
                 }
-                // The copy overwrites an existing file with the same name in BasePath. The temp
-                // copy is then removed.
-                File.Copy(filePath, BasePath + @"\" + FileName, true);
-                File.Delete(filePath);
                 // Any part still marked 未下载 after the loop causes the throw below, which the outer
                 // catch turns into -1.
                 foreach (var _downLoadFilePart in _partDownloadList)
@@ -406,6 +404,10 @@ namespace EntFile
                         throw new Exception("Multipart下载失败，有Part未下载成功。");
                     }
                 }
+                // The copy overwrites an existing file with the same name in BasePath. The temp
+                // copy is then removed.
+                File.Copy(filePath, BasePath + @"\" + FileName, true);
+                File.Delete(filePath);
                 SetDownEvent();
                 return 1;
             }catch(Exception ex)

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
 
 namespace EntFile.Tests
 {
@@ -10,9 +11,20 @@ namespace EntFile.Tests
     /// button of DownUpdate for an edition whose mustflag is FLAG. Exit code 3: the program went on.
     /// "down" opens the login window with no service and prints what it tells (Mono's HTTP client
     /// is not fit for use in the same process after refused connections, and the stand-in runs).
+    /// "fetch LINK" presses the download button of DownUpdate for an installer at LINK and closes
+    /// what the program then tells.
     /// </summary>
     static class Program
     {
+        static DataTable Edition(string link, string mustflag)
+        {
+            DataTable dt = new DataTable("edition");
+            foreach (string col in new[] { "vname", "cdate", "content", "link", "mustflag" })
+                dt.Columns.Add(col);
+            dt.Rows.Add("9.9.9.9", "2026-12-01", "", link, mustflag);
+            return dt;
+        }
+
         static int Main(string[] args)
         {
             if (args[0] == "down")
@@ -49,15 +61,33 @@ namespace EntFile.Tests
                     Ui.Until(() => false, 60000);
                 });
             }
+            else if (args[0] == "fetch")
+            {
+                Ui.Run(() =>
+                {
+                    bool told = false;
+                    System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+                    timer.Interval = 50;
+                    timer.Tick += delegate
+                    {
+                        foreach (System.Windows.Forms.Form box in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal).ToList())
+                        {
+                            told = true;
+                            box.Close();
+                        }
+                    };
+                    timer.Start();
+                    DownUpdate du = new DownUpdate(Edition(args[1], "1"));
+                    du.Show();
+                    Ui.Click(du, "pictureBox1_Click");
+                    Ui.Until(() => told, 60000);
+                });
+            }
             else
             {
                 Ui.Run(() =>
                 {
-                    DataTable dt = new DataTable("edition");
-                    foreach (string col in new[] { "vname", "cdate", "content", "link", "mustflag" })
-                        dt.Columns.Add(col);
-                    dt.Rows.Add("9.9.9.9", "2026-12-01", "", "", args[1]);
-                    DownUpdate du = new DownUpdate(dt);
+                    DownUpdate du = new DownUpdate(Edition("", args[1]));
                     du.Show();
                     Ui.Click(du, "pictureBox2_Click");
                 });

@@ -138,6 +138,10 @@ namespace EntFile.Tests
                 string installer = Path.Combine(temp, "3D空间精简版.exe");
                 Assert.Equal(File.ReadAllBytes(Path.Combine(stand.DataDir, "files", "setup", "EntFileSetup.exe")), File.ReadAllBytes(installer));
                 Assert.True(SpinWait.SpinUntil(() => File.Exists(installer + ".ran"), 20000), "the installer was not started");
+                // A download that fails is told, and starts no installer, not even the one left here.
+                File.Delete(installer + ".ran");
+                Assert.Equal(3, Child("fetch http://127.0.0.1:8732/setup/none.exe", temp));
+                Assert.False(File.Exists(installer + ".ran"));
             }
         }
 

@@ -75,7 +75,9 @@ namespace EntFile.Tests
                 string work = Ui.Run(() =>
                 {
                     MainForm mf = OpenMain(uid);
-                    Upload(mf, top);
+                    // Another program holds big.bin open for writing: it is read all the same.
+                    using (new FileStream(big, FileMode.Open, FileAccess.ReadWrite, FileShare.Read))
+                        Upload(mf, top);
                     Assert.Equal("上传成功！", Message(mf));
                     Assert.Equal(new[] { "plans" }, Names(mf));
                 });
@@ -207,10 +209,11 @@ namespace EntFile.Tests
             string work = Ui.Run(() =>
             {
                 MainForm mf = OpenMain(uid);
-                Upload(mf, Sample(local, "big.bin", 10));
+                Upload(mf, Sample(local, "big.bin", 10), Sample(local, "small.bin", 10));
                 // The stored body is made large, so the transfer is still running when paused.
                 File.WriteAllBytes(stand.BodyPath(stand.Files(uid, "big.bin").Single()), new byte[30 * 1024 * 1024]);
-                Grid(mf).Rows[0].Cells[0].Value = true;
+                foreach (DataGridViewRow row in Grid(mf).Rows)
+                    row.Cells[0].Value = row.Cells["newname"].Value.ToString() == "big.bin";
                 Ui.Click(mf, "pictureBox5_Click");
                 Ui.Click(mf, "pctKjStop_Click");
                 ProgressBar bar = Ui.Get<ProgressBar>(mf, "progressBar2");
@@ -228,9 +231,12 @@ namespace EntFile.Tests
                 Ui.Click(mf, "pctQzDownExit_Click");
                 Assert.True(Ui.Until(() => !Ui.Get<System.ComponentModel.BackgroundWorker>(mf, "bgwDownMoreFile").IsBusy));
                 Assert.False(Ui.Get<Panel>(mf, "panPerDown").Visible);
+                Assert.Empty(Directory.GetFiles(Path.Combine(Environment.CurrentDirectory, "DiskFile")));
+                Assert.False(File.Exists(Path.Combine(Environment.CurrentDirectory, "EntFile.config", "diskFile.xml")));
+                // The next batch holds only the file checked for it, not the cancelled one.
+                Download(mf, "small.bin");
             });
-            Assert.Empty(Directory.GetFiles(Path.Combine(work, "DiskFile")));
-            Assert.False(File.Exists(Path.Combine(work, "EntFile.config", "diskFile.xml")));
+            Assert.Equal(new[] { "small.bin" }, Directory.GetFiles(Path.Combine(work, "DiskFile")).Select(Path.GetFileName));
         }
 
         [Fact]
