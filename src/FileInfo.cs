@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using EntFile.ZalvaLix;
+using EntFile.FileDataService;
 
 namespace EntFile
 {

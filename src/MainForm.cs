@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
+using EntFile.FileDataService;
 using System.Drawing.Drawing2D;
 using System.ServiceModel;
 

@@ -1,4 +1,4 @@
-namespace EntFile.ZalvaLix {
+namespace EntFile.FileDataService {
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]

@@ -1,9 +1,9 @@
-namespace EntFile.ZalvaLix {
+namespace EntFile.FileDataService {
     using System;
     
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [System.ServiceModel.ServiceContractAttribute(Namespace="http://libe.diskservice.example/", ConfigurationName="ZalvaLix.DiskFileWebSoap")]
+    [System.ServiceModel.ServiceContractAttribute(Namespace="http://libe.diskservice.example/", ConfigurationName="FileDataService.DiskFileWebSoap")]
     public interface DiskFileWebSoap {
         
         [System.ServiceModel.OperationContractAttribute(Action="http://libe.diskservice.example/HelloWorld", ReplyAction="*")]
