@@ -85,7 +85,7 @@ namespace EntFile
 
                 byte[] by = new byte[1024 * 10];
 
-                int osize = st.Read(by, 0, (int)by.Length);
+                int osize = st.Read(by, 0, by.Length);
 
                 while (osize > 0)
                 {
@@ -101,13 +101,13 @@ namespace EntFile
                         return;
                     }
 
-                    totalDownloadedByte = ((int)osize) + totalDownloadedByte;
+                    totalDownloadedByte = osize + totalDownloadedByte;
 
                     System.Windows.Forms.Application.DoEvents();
 
                     so.Write(by, 0, osize);
                     this.backgroundWorker1.ReportProgress((int)totalDownloadedByte);
-                    osize = st.Read(by, 0, (int)by.Length);
+                    osize = st.Read(by, 0, by.Length);
 
                 }
 

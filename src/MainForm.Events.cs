@@ -179,8 +179,7 @@ namespace EntFile
 		{
 			try
 			{
-				string[] infoarray=new string[4];
-				infoarray=(string[])e.Argument;
+				string[] infoarray=(string[])e.Argument;
 				string dfid=infoarray[0];
 				string picpath=infoarray[1];
 				string filename=infoarray[2];
@@ -211,12 +210,11 @@ namespace EntFile
                             progressBar2.Maximum = (int)totalBytes;
                     }));
 
-                    string fname = filename;
                     string savePath = getSavePath("DiskFile");
-                    // GetNewFileName picks the target in the save folder, and fname is taken back
+                    // GetNewFileName picks the target in the save folder, and fname is taken
                     // from it so the XML record names the file as it was saved.
                     string sf = GetNewFileName(savePath, filename);
-                    fname = System.IO.Path.GetFileName(sf);
+                    string fname = System.IO.Path.GetFileName(sf);
 
                     //获得网络文件流
                     Stream ns = response.GetResponseStream();
@@ -225,7 +223,7 @@ namespace EntFile
                     long totalDownloadedByte = 0;
                     byte[] by = new byte[1024 * 10];
 
-                    int osize = ns.Read(by, 0, (int)by.Length);
+                    int osize = ns.Read(by, 0, by.Length);
                     while (osize > 0)
                     {
                         // On cancel the partial file is closed and deleted, so no half-written
@@ -247,7 +245,7 @@ namespace EntFile
                         // The byte count is passed as the "percentage" to match the byte-based
                         // Maximum; it overflows int past 2 GB.
                         bgwDownMoreFile.ReportProgress((int)totalDownloadedByte);
-                        osize = ns.Read(by, 0, (int)by.Length);
+                        osize = ns.Read(by, 0, by.Length);
                         // While kjmanualReset is reset the loop blocks here, which pauses the
                         // transfer between 10 KB blocks.
                         kjmanualReset.WaitOne();

@@ -15,15 +15,15 @@ namespace EntFile.Common
         public static string CalculateFileSize(long FileSize)
         {
             //如果大于1M 
-            if ((System.Convert.ToInt64(FileSize) > 1048576))
+            if (FileSize > 1048576)
             {
                 //除以1048576,即1M 保留两位 
-                return (System.Math.Round((System.Convert.ToInt64(FileSize) / 1048576f), 2)).ToString() + "MB";
+                return (System.Math.Round((FileSize / 1048576f), 2)).ToString() + "MB";
             }
-            else if ((System.Convert.ToInt64(FileSize) > 1024))
+            else if (FileSize > 1024)
             {
                 //除以1024,即1k,不保留小数点
-                return (System.Math.Round((System.Convert.ToInt64(FileSize) / 1024f), 0)).ToString() + "KB";
+                return (System.Math.Round((FileSize / 1024f), 0)).ToString() + "KB";
             }
             else
             {
