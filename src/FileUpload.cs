@@ -26,6 +26,6 @@ namespace EntFile
         /// 文件名称
         /// </summary>
         public string FileName { get; set; }
+        #endregion
     }
-    #endregion
 }

@@ -101,7 +101,7 @@ namespace EntFile
                     // EndEdit commits a checkbox that is still being edited, so the click that is
                     // just being made counts as well.
                     dgvData.EndEdit();
-                    if (Convert.ToBoolean(dgvData.Rows[i].Cells[0].Value))
+                    if (Convert.ToBoolean(dgvData.Rows[i].Cells["chkRows"].Value))
                     {
                         // Any checked row sets this, even a folder row that is never queued, so
                         // the "please select" message shows only when no row at all is checked.

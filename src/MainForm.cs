@@ -251,7 +251,7 @@ namespace EntFile {
         /// Anchor side the window was docked to when it last auto-hid; it is internal so code
         /// outside this file can read or set it.
         /// </summary>
-        internal AnchorStyles StopAanhor;
+        internal AnchorStyles StopAnchor;
 
         public MainForm() {
             InitializeComponent();
