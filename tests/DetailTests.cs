@@ -8,7 +8,7 @@ using Xunit;
 
 namespace EntFile.Tests
 {
-    /// <summary>Jobs 7 to 10: a row's details, opening a downloaded file, the tray icon and the links.</summary>
+    /// <summary>A row's details, opening a downloaded file, the tray icon and the links.</summary>
     public class DetailTests
     {
         static DataGridViewRow Row(MainForm mf, string name)

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace EntFile.Tests
 {
-    /// <summary>Jobs 1 to 3: the start, the update check and the login.</summary>
+    /// <summary>The start, the update check and the login.</summary>
     public class StartTests
     {
         static void RunMain()

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace EntFile.Tests
 {
-    /// <summary>Jobs 4 to 6: the list, batch download and upload, through MainForm's handlers.</summary>
+    /// <summary>The list, batch download and upload, through MainForm's handlers.</summary>
     public class TransferTests
     {
         internal static MainForm OpenMain(string uid)
